@@ -20,7 +20,7 @@ namespace RenraNia.sFTP
 
         public CLFileInfo(string aPath, string aFileName)
         {
-            string lFilePath = aPath + @"\" + aFileName;
+            string lFilePath = Path.Combine(aPath, aFileName);
             FileInfo lFileInfo = new FileInfo(lFilePath);
             FileName = lFileInfo.Name;
             FileSize = lFileInfo.Length;
@@ -541,7 +541,7 @@ namespace RenraNia.sFTP
             string lFileName = lTools.ChangeFileExtension(aFileName, lNumber.ToString("000"));
 
 
-            if (!UploadFileZip(aPath + aFileName, lFileName))
+            if (!UploadFileZip(Path.Combine(aPath, aFileName), lFileName))
                 return false;
 
             return true;

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 
 namespace RenraNia.sFTP
@@ -25,13 +26,12 @@ namespace RenraNia.sFTP
         {
             CLFileInfo lFileInfo = new CLFileInfo(aPath, aFileName);
             ClTools lTools = new ClTools();
-            string lFilePath = aPath + @"\" + aFileName;
+            string lFilePath = Path.Combine(aPath, aFileName);
             string lFileHash = lTools.GetFileHash(lFilePath);
             bool lFound = false;
-            // Matches rows by substring, so the first row that contains aFileName anywhere is
-            // replaced. For example, "a.txt" also matches a row for "data.txt". Only that first
-            // match is replaced, because of the break.
-            foreach(int lRow in ReleaseList.Where(row => row.Contains(aFileName)).Select(row => ReleaseList.IndexOf(row)))
+            // Matches the row whose first field is exactly aFileName, so "a.txt" does not match a
+            // row for "data.txt". Only the first such row is replaced, because of the break.
+            foreach(int lRow in ReleaseList.Where(row => row.StartsWith($"\"{aFileName}\";")).Select(row => ReleaseList.IndexOf(row)))
             {
                 ReleaseList[lRow] = $"\"{aFileName}\";\"{lFileHash}\";{lFileInfo.FileSize};\"{lFileInfo.CreationTime}\";\"{lFileInfo.LastAccessTime}\";\"{lFileInfo.LastWriteTime}\";";
                 lFound = true;

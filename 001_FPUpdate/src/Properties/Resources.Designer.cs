@@ -11,7 +11,7 @@ namespace FPUpdate.Properties {
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "17.0.0.0")]
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.Runtime.CompilerServices.CompilerGeneratedAttribute()]
-    internal class Resources {
+    public class Resources {
         
         private static global::System.Resources.ResourceManager resourceMan;
         
@@ -49,7 +49,7 @@ namespace FPUpdate.Properties {
             }
         }
         
-        internal static byte[] check2 {
+        public static byte[] check2 {
             get {
                 object obj = ResourceManager.GetObject("check2", resourceCulture);
                 return ((byte[])(obj));

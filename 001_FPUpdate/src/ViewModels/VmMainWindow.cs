@@ -166,7 +166,7 @@ namespace FPUpdate.ViewModels
                     Console.WriteLine($"total Download progress: {totalProcent:F2}");
                     TotalProgressValue = totalProcent;
                     TotalPercentText = $"{totalProcent:F2}%";
-                    DownloadNumberCountText = $"Download ({TotalFilesToDownload} af {GetCount})";
+                    DownloadNumberCountText = $"Download ({GetCount} af {TotalFilesToDownload})";
                     OnPropertyChanged("");
                 }
             }
@@ -380,7 +380,7 @@ namespace FPUpdate.ViewModels
                 tSizeToWrite = $"{ToDownloadSize / 1024 / 1024:F2} Mega bytes";
 
             if (ToDownloadSize > 1000000000)
-                tSizeToWrite = $"{ToDownloadSize / 1024 / 1024 / 1024:F2} Tera bytes";
+                tSizeToWrite = $"{ToDownloadSize / 1024 / 1024 / 1024:F2} Giga bytes";
 
             ShowCloseButton = Visibility.Visible;
             CloseButtonColumnSpan = 1;

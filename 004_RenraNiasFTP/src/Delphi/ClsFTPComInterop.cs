@@ -53,11 +53,11 @@ namespace RenraNia.sFTP.Delphi
         
 
         /// <summary>
-        /// Lists the current working directory of the session through an empty path.
+        /// Lists RootPath, the folder given to Connect. An empty path would list the login folder.
         /// </summary>
         public IEnumerable<ISftpFile> GetFilesInDirectory()
         {
-            return ftp.GetFilesInDirectory("");
+            return ftp.GetFilesInDirectory(ftp.RootPath);
         }
 
         public bool CreateFolder(string aFolder)

@@ -1,0 +1,8 @@
+using System.Windows;
+
+namespace FPUpdate
+{
+    public partial class App : Application
+    {
+    }
+}
