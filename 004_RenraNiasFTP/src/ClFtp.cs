@@ -65,11 +65,13 @@ namespace RenraNia.sFTP
 
         #region public procedures
         /// <summary>
-        /// Opens a new session each time it is called and then moves into RootPath. Every later
-        /// call that is relative to Client.WorkingDirectory starts from this folder.
+        /// Opens a new session each time it is called, after closing the one before, and then moves
+        /// into RootPath. Every later call that is relative to Client.WorkingDirectory starts from
+        /// this folder.
         /// </summary>
         public bool Connect()
         {
+            Client?.Dispose();
             Client = new SftpClient(HostName, Port, UserName, Password);
             Client.Connect();
             Client.ChangeDirectory(RootPath);
@@ -78,15 +80,15 @@ namespace RenraNia.sFTP
 
         /// <summary>
         /// Streams the remote file straight into aLocal. aRemoteLocation is used as given and is
-        /// not joined to the working directory. The local file is created, or truncated, before the
-        /// remote size is read.
+        /// not joined to the working directory. The local file is created, or truncated, only after
+        /// the remote size is read, so a missing remote file leaves it as it was.
         /// </summary>
         public bool Download(string aRemoteLocation, string aLocal)
         {
             if (!Client.IsConnected) return false;
+            SftpFileAttributes attributes = Client.GetAttributes(aRemoteLocation);
             using (var fileStream = File.Create(aLocal))
             {
-                SftpFileAttributes attributes = Client.GetAttributes(aRemoteLocation);
                 long fileSize = attributes.Size;
 
                 long totalBytesRead = 0;
@@ -211,6 +213,9 @@ namespace RenraNia.sFTP
                         // Nested entry paths need their parent folders to exist before
                         // ExtractToFile can write to them.
                         Directory.CreateDirectory(Path.GetDirectoryName(destinationPath));
+                        // A folder entry, such as "sub/", has no name and needs only its folder.
+                        if (entry.Name == "")
+                            continue;
                         if (File.Exists(destinationPath))
                             File.Delete(destinationPath);
 
@@ -237,7 +242,7 @@ namespace RenraNia.sFTP
                 byte[] buffer = new byte[8192];
                 int read;
 
-                using (var outputStream = Client.OpenWrite(RootPath + aRemoteLocationFileName))
+                using (var outputStream = Client.Open(RootPath + aRemoteLocationFileName, FileMode.Create, FileAccess.Write))
                 {
                     while ((read = fileStream.Read(buffer, 0, buffer.Length)) > 0)
                     {
@@ -292,7 +297,7 @@ namespace RenraNia.sFTP
                 byte[] buffer = new byte[8192];
                 int read;
 
-                using (var outputStream = Client.OpenWrite(aRemoteLocationFileName))
+                using (var outputStream = Client.Open(aRemoteLocationFileName, FileMode.Create, FileAccess.Write))
                 {
                     while ((read = fileStream.Read(buffer, 0, buffer.Length)) > 0)
                     {
@@ -382,8 +387,8 @@ namespace RenraNia.sFTP
             }
         }
         /// <summary>
-        /// Only regular files count, so a folder at the path gives false. Any failure, not only a
-        /// missing path, also gives false.
+        /// Only regular files count, so a folder at the path gives false, and so does a missing path.
+        /// Any other failure reaches the caller, so it is never taken for a missing file.
         /// </summary>
         public bool FileExistsServer(string aRemoteFilePath)
         {
@@ -409,7 +414,7 @@ namespace RenraNia.sFTP
             catch (Exception ex)
             {
                 Console.WriteLine("Error checking file existence: " + ex.Message);
-                return false;
+                throw;
             }
         }
 
@@ -504,11 +509,12 @@ namespace RenraNia.sFTP
         }
 
         /// <summary>
-        /// Moves into the release folder first, because Release.lst is read relative to the working
-        /// directory. This throws if the list is not there.
+        /// Moves from RootPath into the release folder first, because Release.lst is read relative to
+        /// the working directory. This throws if the list is not there.
         /// </summary>
         public List<string> GetReleaseList(string aRelease)
         {
+            ChangeFolder(RootPath);
             FolderNotExistCreate(aRelease);
             ClTools lTools = new ClTools();
             return lTools.ToListOfStrings(DownloadToMemoryStream(FileNameRelease));

@@ -59,8 +59,6 @@ namespace RenraNia.Tests
             Assert.True(tFtp.ReleaseFile("R1", tLocal, "data.txt"));
             Assert.True(tFtp.ReleaseFile("R1", tLocal, "a.txt"));
 
-            // GetReleaseList reads from the working directory, which ReleaseFile left in a.txt's folder.
-            Assert.True(tFtp.Connect());
             Assert.Equal(new[] { "data.txt", "a.txt" }, tFtp.GetReleaseList("R1").Select(tRow => new ClRelease(tRow).FileName));
         }
     }

@@ -21,6 +21,11 @@ namespace RenraNia.Tests
 
             Assert.Equal(tBytes, File.ReadAllBytes(Path.Combine(tLocal, "out.bin")));
             Assert.Equal(100, tProgress.Last());
+
+            File.WriteAllBytes(Path.Combine(tLocal, "in.bin"), tBytes.Take(5000).ToArray());
+            Assert.True(tFtp.UploadFile(Path.Combine(tLocal, "in.bin"), "remote.bin"));
+            Assert.True(tFtp.Download(tFtp.RootPath + "remote.bin", Path.Combine(tLocal, "out.bin")));
+            Assert.Equal(tBytes.Take(5000), File.ReadAllBytes(Path.Combine(tLocal, "out.bin")));
         }
 
         [Fact]
@@ -29,6 +34,8 @@ namespace RenraNia.Tests
             ClFtp tFtp = ClSftpServer.Connect();
             string tLocal = ClSftpServer.NewLocalFolder();
             string tTarget = ClSftpServer.NewLocalFolder();
+            File.WriteAllText(Path.Combine(tLocal, "older.txt"), string.Join(",", Enumerable.Range(0, 500)));
+            Assert.True(tFtp.UploadFileZip(Path.Combine(tLocal, "older.txt"), "menu.zip"));
             File.WriteAllText(Path.Combine(tLocal, "menu.txt"), "menu");
 
             Assert.True(tFtp.UploadFileZip(Path.Combine(tLocal, "menu.txt"), "menu.zip"));

@@ -116,6 +116,9 @@ namespace FPUpdate.ViewModels
 
         private void UpdateCommandClick(Object aObj)
         {
+            // Hidden before the download starts, so a second click can't start a second download.
+            ShowUpdateButton = Visibility.Hidden;
+            OnPropertyChanged("ShowUpdateButton");
 
             new Thread(() =>
             {
@@ -124,7 +127,6 @@ namespace FPUpdate.ViewModels
                 if (AutoUpdate)
                 {
                     ShowCloseButton = Visibility.Hidden;
-                    ShowUpdateButton = Visibility.Hidden;
                 }
 
                 MessageTxt = "";
@@ -299,8 +301,24 @@ namespace FPUpdate.ViewModels
             };
             ServerInfoText = "Forbundet Server 2";
 
-            if (_ftp.Connect() == false)
+            bool tConnected = false;
+            try
+            {
+                tConnected = _ftp.Connect();
+            }
+            catch (Exception ex)
+            {
+                Console.WriteLine("Error connecting: " + ex.Message);
+            }
+
+            if (tConnected == false)
+            {
+                WriteMessageText("Kan ikke forbinde til server.");
+                ShowCloseButton = Visibility.Visible;
+                CloseButtonColumnSpan = 3;
+                OnPropertyChanged("");
                 return;
+            }
             _ftp.OnSetProgress += SetProgress;
             //Check if any new need to be updated
             WriteMessageText("Henter opdaterings information.");

@@ -22,10 +22,9 @@ namespace RenraNia.Const.WebService
         public const string UrlGiftCards = "/api/tenant/gift_cards";
         public const string UrlMercure = "/hub/.well-known/mercure?topic=/api/main/tenants/{0}";
         /// <summary>
-        /// {0} is the tenant and {1} the last event id to resume from; a second fixed tenant topic
-        /// is always subscribed as well.
+        /// {0} is the tenant and {1} the last event id to resume from.
         /// </summary>
-        public const string UrlMercureLast = "/hub/.well-known/mercure?topic=/api/main/tenants/{0}&topic=/api/main/tenants/1234&lastEventID={1}";
+        public const string UrlMercureLast = "/hub/.well-known/mercure?topic=/api/main/tenants/{0}&lastEventID={1}";
         public const string UrlPairTerminal = "/api/tenant/terminals/pair_terminal";
         public const string UrlPaymentCardTypes="/api/tenant/payment_card_types";
         public const string UrlPermissions="/api/tenant/permissions";

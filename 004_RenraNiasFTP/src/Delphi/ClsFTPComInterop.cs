@@ -32,11 +32,12 @@ namespace RenraNia.sFTP.Delphi
         private ClFtp ftp;
 
         /// <summary>
-        /// Each call replaces the inner ClFtp with a new one. Every other member uses ftp without
-        /// checking it, so Connect must come first.
+        /// Each call closes the inner ClFtp and replaces it with a new one. Every other member uses
+        /// ftp without checking it, so Connect must come first.
         /// </summary>
         public bool Connect(string aHostName, int aPort, string aUserName, string aPassword, string aRootPath)
         {
+            ftp?.DisConnect();
             ftp = new ClFtp() 
             {
                 HostName = aHostName,
