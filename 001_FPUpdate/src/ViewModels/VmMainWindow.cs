@@ -243,7 +243,7 @@ namespace FPUpdate.ViewModels
 
             if (InstallerCRC == "")
             {
-                // J) Set the crc and return
+                // Set the crc and return
                 SetInstallCRC(StartUpFolder, newCRC);
                 return;
             }
@@ -251,11 +251,11 @@ namespace FPUpdate.ViewModels
             if (newCRC == InstallerCRC)
                 return;
 
-            //B) The file is not equal to the crc then replace the crc in ini file
+            // The file is not equal to the crc then replace the crc in ini file
 
             SetInstallCRC(StartUpFolder, newCRC);
 
-            //C) Start the new installer file
+            // Start the new installer file
 
             ProcessStartInfo tGeneratorInfo = new ProcessStartInfo(CashRegisterDirectory + @"\Renrania_Update.exe", "/Silent");
 
