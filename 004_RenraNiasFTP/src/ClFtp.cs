@@ -106,7 +106,7 @@ namespace RenraNia.sFTP
                         // The percentage is taken against the remote size. For example, 16384
                         // bytes read of 65536 gives 25.0. A zero-byte file never enters the loop,
                         // so it never divides by zero.
-                        double progressPercent = ((double)totalBytesRead / (double)fileSize) * 100.0;
+                        double progressPercent = ((double)totalBytesRead / fileSize) * 100.0;
 
                         SetProgress(progressPercent);
                     }
@@ -189,7 +189,7 @@ namespace RenraNia.sFTP
 
                         // Vul de voortgangsbalk, omdat de vraag is een te verhogen op basis van het aantal gegevens dat is gesorteerd.
                         totalBytesRead += read;
-                        double progressPercent = ((double)totalBytesRead / (double)fileSize) * 100.0;
+                        double progressPercent = ((double)totalBytesRead / fileSize) * 100.0;
 
                         SetProgress(progressPercent);
                     }
@@ -254,7 +254,7 @@ namespace RenraNia.sFTP
 
                         // Vul de voortgangsbalk, omdat de vraag is een te verhogen op basis van het aantal gegevens dat is gesorteerd.
                         totalBytesRead += read;
-                        double progressPercent = ((double)totalBytesRead / (double)fileSize) * 100.0;
+                        double progressPercent = ((double)totalBytesRead / fileSize) * 100.0;
                         Console.WriteLine($"Upload progress: {progressPercent:F2}%");
                     }
 
@@ -307,7 +307,7 @@ namespace RenraNia.sFTP
 
                         // Vul de voortgangsbalk, omdat de vraag is een te verhogen op basis van het aantal gegevens dat is gesorteerd.
                         totalBytesRead += read;
-                        double progressPercent = ((double)totalBytesRead / (double)fileSize) * 100.0;
+                        double progressPercent = ((double)totalBytesRead / fileSize) * 100.0;
                         Console.WriteLine($"Upload progress: {progressPercent:F2}%");
                         SetProgress(progressPercent);
                     }

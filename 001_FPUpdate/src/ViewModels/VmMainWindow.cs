@@ -164,7 +164,7 @@ namespace FPUpdate.ViewModels
                     GetCount++;
                     _ftp.GetRelesedFile(ReleaseId, release.FileName, CashRegisterDirectory);
                     DownloadTotalProgress += release.FileSize;
-                    double totalProcent = ((double)DownloadTotalProgress / (double)ToDownloadSize) * 100;
+                    double totalProcent = (DownloadTotalProgress / ToDownloadSize) * 100;
                     Console.WriteLine($"total Download progress: {totalProcent:F2}");
                     TotalProgressValue = totalProcent;
                     TotalPercentText = $"{totalProcent:F2}%";
