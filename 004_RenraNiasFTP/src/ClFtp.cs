@@ -325,15 +325,12 @@ namespace RenraNia.sFTP
         public IEnumerable<ISftpFile> GetFilesInDirectory(string aServerPath)
         {
             if (!Client.IsConnected) return null;
-            IEnumerable<Renci.SshNet.Sftp.ISftpFile> remoteDirectory = Client.ListDirectory(aServerPath);
-
-            return remoteDirectory;
+            return Client.ListDirectory(aServerPath);
         }
 
         public List<string> GetDirectory(string aServerPath)
         {
-            IEnumerable<Renci.SshNet.Sftp.ISftpFile> remoteDirectory = GetFilesInDirectory(aServerPath);
-            return remoteDirectory
+            return GetFilesInDirectory(aServerPath)
                 .Where(file => file.IsDirectory)
                 .Select(file => file.Name)
                 .ToList();
@@ -341,8 +338,7 @@ namespace RenraNia.sFTP
 
         public List<string> GetFiler(string aServerPath)
         {
-            IEnumerable<Renci.SshNet.Sftp.ISftpFile> remoteDirectory = GetFilesInDirectory(aServerPath);
-            return remoteDirectory
+            return GetFilesInDirectory(aServerPath)
                 .Where(file => file.IsRegularFile)
                 .Select(file => file.Name)
                 .ToList();

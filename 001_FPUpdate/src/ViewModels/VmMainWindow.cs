@@ -460,9 +460,7 @@ namespace FPUpdate.ViewModels
             string tFileName = aPath + @"\Setup\FPConnect.ini";
             ClIni tIni = new(tFileName);
 
-            string tAnswer = tIni.Read("Cash_Register", "ServiceDateTime");
-
-            return tAnswer;
+            return tIni.Read("Cash_Register", "ServiceDateTime");
         }
 
         private void SetServiceDatetime(string aPath, string aDateTime)
@@ -497,9 +495,7 @@ namespace FPUpdate.ViewModels
             string tFileName = aPath + @"\Setup\FPConnect.ini";
             ClIni tIni = new(tFileName);
 
-            string tAnswer = tIni.Read("Installer", "CRC");
-
-            return tAnswer;
+            return tIni.Read("Installer", "CRC");
         }
 
         private void SetInstallCRC(string aPath, string aCRC)
